@@ -1,6 +1,5 @@
 // Example: does the Unity editor's part for src/Fenlerel/Main.cs. Run it in a Unity project folder: it calls the
 // [DidReloadScripts] methods, as after a script reload, then, for each argument, the [MenuItem] method of that path.
-using System;
 using System.Linq;
 using System.Reflection;
 using UnityEditor;
